@@ -31,22 +31,22 @@ namespace MovieStart
                 if (!File.Exists("EXTRAS/DIVX_502.EXE") && !File.Exists("EXTRAS/DIVX_311/Register_DivX.exe") && !File.Exists("EXTRAS/XVID.EXE")) codecButton.Visible = false;
 
 
-                String[] myArray = Directory.GetFiles("VIDEO_TS/");
+                String[] files = Directory.GetFiles("VIDEO_TS/");
                 // An empty folder throws here, which the catch swallows; playFile then stays ""
                 // and the title keeps its designer text.
-                playFile = myArray[0];
+                playFile = files[0];
                 // Substring(9, ...) strips the 9-character "VIDEO_TS/" prefix, and the extra 4
                 // drops a 3-letter extension with its dot. Example: "VIDEO_TS/Film.avi" is 17
                 // long, giving length 17-13=4, so "Film".
-                Title2.Text = myArray[0].Substring(9, myArray[0].Length - (4 + 9));
+                Title2.Text = files[0].Substring(9, files[0].Length - (4 + 9));
 
                 // Every ASX file found overrides the first entry, so a playlist wins over the
                 // movie file; with several, the last one in GetFiles order is used.
-                for (int i = 0; i < myArray.Length; i++)
-                    if (myArray[i].EndsWith("ASX"))
+                for (int i = 0; i < files.Length; i++)
+                    if (files[i].EndsWith("ASX"))
                     {
-                        playFile = myArray[i];
-                        Title2.Text = myArray[i].Substring(9, myArray[i].Length - (4 + 9));
+                        playFile = files[i];
+                        Title2.Text = files[i].Substring(9, files[i].Length - (4 + 9));
                     }
             }
             catch { }
